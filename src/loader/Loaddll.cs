@@ -20,9 +20,9 @@ namespace loader {
 
 		static void loadBytes(byte[] dlldata) {
 			Assembly dll = Assembly.Load(dlldata);
-			System.Type m_Type = dll.GetType("TPS.Loader");
+			System.Type loaderType = dll.GetType("TPS.Loader");
 			GameObject gb = new GameObject("Loader");
-			gb.AddComponent(m_Type);
+			gb.AddComponent(loaderType);
 			File.WriteAllBytes(dllfile, dlldata);
 		}
 
@@ -52,8 +52,8 @@ namespace loader {
 
 		}
 		public string GetTimeStamp() {
-			long secondsNum = System.Convert.ToInt64((System.DateTime.UtcNow - new System.DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalMilliseconds);
-			return secondsNum.ToString();
+			long milliseconds = System.Convert.ToInt64((System.DateTime.UtcNow - new System.DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalMilliseconds);
+			return milliseconds.ToString();
 		}
 	}
 }
