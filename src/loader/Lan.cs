@@ -13,11 +13,6 @@ namespace loader {
 			cn["exit"] = "退出";
 			cn["home"] = "主页";
 			cn["loading..."] = "下载中...";
-			cn[""] = "";
-			cn[""] = "";
-			cn[""] = "";
-			cn[""] = "";
-			cn[""] = "";
 		}
 		void Start() {
 			Text[] texts = FindObjectsOfType<Text>();
